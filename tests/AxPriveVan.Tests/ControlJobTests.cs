@@ -15,7 +15,7 @@ namespace AxPriveVan.Tests
 		public void ButtonTakesItsValuesAndRaisesClick()
 		{
 			AxVoiceButton button = new AxVoiceButton();
-			using (Show(button))
+			using (Ui.Show(button))
 			{
 				List<object> senders = new List<object>();
 				button.ClickEvent += (sender, e) => senders.Add(sender);
@@ -42,7 +42,7 @@ namespace AxPriveVan.Tests
 		public void CheckTakesItsValuesAndRaisesClickAndChange()
 		{
 			AxVoiceCheck check = new AxVoiceCheck();
-			using (Show(check))
+			using (Ui.Show(check))
 			{
 				List<string> events = new List<string>();
 				check.ClickEvent += (sender, e) => events.Add("click " + (sender == check) + " " + check.Check);
@@ -74,7 +74,7 @@ namespace AxPriveVan.Tests
 		public void ListKeepsItemsWithDataAndRaisesItsEvents()
 		{
 			AxVoiceList list = new AxVoiceList();
-			using (Show(list))
+			using (Ui.Show(list))
 			{
 				List<string> events = new List<string>();
 				list.KeyDownEvent += (sender, e) => events.Add("down " + (sender == list) + " " + e.keyCode + " " + e.shift);
@@ -125,7 +125,7 @@ namespace AxPriveVan.Tests
 		public void SelectSetsItemsByIndexAndRaisesChangeAndClick()
 		{
 			AxVoiceSelect select = new AxVoiceSelect();
-			using (Show(select))
+			using (Ui.Show(select))
 			{
 				List<string> events = new List<string>();
 				select.Change += (sender, e) => events.Add("change " + (sender == select) + " " + select.ItemText + " " + select.ItemData);
@@ -172,7 +172,7 @@ namespace AxPriveVan.Tests
 		public void EditTakesTypedTextUnlessLockedAndRaisesItsEvents()
 		{
 			AxVoiceEdit edit = new AxVoiceEdit();
-			using (Show(edit))
+			using (Ui.Show(edit))
 			{
 				List<string> events = new List<string>();
 				edit.KeyDownEvent += (sender, e) => events.Add("down " + (sender == edit) + " " + e.keyCode);
@@ -215,7 +215,7 @@ namespace AxPriveVan.Tests
 		public void VoiceSpeaksBeepsAndHoldsWhilePaused()
 		{
 			AxVoice voice = new AxVoice();
-			using (Show(voice))
+			using (Ui.Show(voice))
 			{
 				string said = Capture(() =>
 				{
@@ -249,11 +249,6 @@ namespace AxPriveVan.Tests
 				});
 				Assert.Equal("Voice: one\nVoice: two\nBeep: time 300, tone 2, machine 1\n", said);
 			}
-		}
-
-		internal static Form Show(params Control[] controls)
-		{
-			return Ui.Show(controls);
 		}
 
 		internal static string Capture(Action action)
