@@ -102,6 +102,8 @@ namespace System.Windows.Forms
 			}
 			AttachInterfaces();
 			CreateSink();
+			// A container hands the control its ambient font: the one the host holds.
+			Font = base.Font;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -33,6 +33,9 @@ namespace AxPriveVan.Tests
 					Font font = new Font("DejaVu Sans", 11f, FontStyle.Italic);
 					wrapper.Font = font;
 					Assert.Equal(font, wrapper.Font);
+					if (type != typeof(AxVoice))
+						using (Ui.Show(wrapper))
+							Ui.AssertFont(font, wrapper.Font);
 				}
 			}
 		}
