@@ -131,7 +131,7 @@ namespace AxPriveVan
                 if ((this.ocx != null))
                 {
                     // Without a live control the new font is only kept on the managed side.
-                    this.ocx.Font = ((stdole.StdFont)(AxHost.GetIFontFromFont(value)));
+                    this.ocx.Font = ((stdole.StdFont)(AxHost.GetIFontFromFont(base.Font)));
                 }
             }
         }

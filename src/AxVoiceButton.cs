@@ -88,7 +88,7 @@ namespace AxPriveVan
 				base.Font = value;
                 
 				if (ocx != null)
-					ocx.Font = (stdole.StdFont)GetIFontFromFont(value);
+					ocx.Font = (stdole.StdFont)GetIFontFromFont(base.Font);
 			}
 		}
 		

@@ -173,7 +173,7 @@ namespace AxPriveVan
                 {
                     // Converts the managed font to an OLE font object. The cast to StdFont matches
                     // the interop type the control's Font property expects.
-                    this.ocx.Font = ((stdole.StdFont)(AxHost.GetIFontFromFont(value)));
+                    this.ocx.Font = ((stdole.StdFont)(AxHost.GetIFontFromFont(base.Font)));
                 }
             }
         }

@@ -34,8 +34,12 @@ namespace AxPriveVan.Tests
 					wrapper.Font = font;
 					Assert.Equal(font, wrapper.Font);
 					if (type != typeof(AxVoice))
-						using (Ui.Show(wrapper))
+						using (Form form = Ui.Show(wrapper))
+						{
 							Ui.AssertFont(font, wrapper.Font);
+							wrapper.Font = null;
+							Ui.AssertFont(form.Font, wrapper.Font);
+						}
 				}
 			}
 		}
