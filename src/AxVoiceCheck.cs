@@ -79,7 +79,7 @@ namespace AxPriveVan
 			get
 			{
 				if (ocx != null && this.PropsValid())
-					return GetFontFromIFont((stdole.StdFont)ocx.Font);
+					return GetFontFromIFont(ocx.Font);
 				else
 					return base.Font;
 			}
