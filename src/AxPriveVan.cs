@@ -612,12 +612,10 @@ namespace AxPriveVan
             object[] paramsArray = new object[2];
             paramsArray[0] = str;
             paramsArray[1] = ((PriveVan.VoiceMode)(0));
-            System.Type typeTemp = typeof(PriveVan._Voice);
             // GetMethod by name alone assumes _Voice declares exactly one method called Go; adding
             // an overload to that interface would make this lookup throw an ambiguous match
             // exception.
-            System.Reflection.MethodInfo methodTemp = typeTemp.GetMethod("Go");
-            methodTemp.Invoke(ocx, paramsArray);
+            typeof(PriveVan._Voice).GetMethod("Go").Invoke(ocx, paramsArray);
             // Reflection writes by-reference results back into the array, not into the caller's
             // variable, so this copy is what makes the ref parameter carry any value the control
             // returns.
@@ -691,8 +689,7 @@ namespace AxPriveVan
             {
                 throw new AxHost.InvalidActiveXStateException("BusyWait", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object objRet = this.ocx.BusyWait();
-            return objRet;
+            return this.ocx.BusyWait();
         }
         #pragma warning disable 0108
         
@@ -709,11 +706,9 @@ namespace AxPriveVan
             paramsArray[0] = beepTime;
             paramsArray[1] = ((PriveVan.BeepType)(1));
             paramsArray[2] = ((PriveVan.MachinType)(0));
-            System.Type typeTemp = typeof(PriveVan._Voice);
             // As with Go, this lookup by name depends on _Voice having a single Beep method; an
             // overload on the interface would break it at run time.
-            System.Reflection.MethodInfo methodTemp = typeTemp.GetMethod("Beep");
-            methodTemp.Invoke(ocx, paramsArray);
+            typeof(PriveVan._Voice).GetMethod("Beep").Invoke(ocx, paramsArray);
             // The beep time is copied back from the array because reflection does not update the
             // caller's ref argument directly.
             beepTime = ((int)(paramsArray[0]));

@@ -199,19 +199,13 @@ namespace AxPriveVan
 			if(ocx == null)
 				throw new AxHost.InvalidActiveXStateException("AddItem", AxHost.ActiveXInvokeKind.MethodInvoke );
 
-			object[] p;
-            
 			// Missing.Value sends the optional index as not supplied. A null would be sent as an
 			// actual argument.
-			p = new object[]{item, Missing.Value};
-            
-			Type T = typeof(PriveVan._VoiceList);
-            
-			System.Reflection.MethodInfo m = T.GetMethod("AddItem");
+			object[] p = new object[]{item, Missing.Value};
             
 			// Invoked through reflection, so any error from the control arrives wrapped in
 			// TargetInvocationException, not thrown directly.
-			m.Invoke(ocx, p);
+			typeof(PriveVan._VoiceList).GetMethod("AddItem").Invoke(ocx, p);
 		}
 		
 		/// <summary>
@@ -243,9 +237,7 @@ namespace AxPriveVan
 			if(ocx == null)
 				throw new AxHost.InvalidActiveXStateException("get_List", AxHost.ActiveXInvokeKind.MethodInvoke );
             
-			string returnValue = ocx.get_List(index);
-
-			return returnValue;
+			return ocx.get_List(index);
 		}
 		
 		public virtual void set_List(short index, string param0)
@@ -261,9 +253,7 @@ namespace AxPriveVan
 			if(ocx == null)
 				throw new AxHost.InvalidActiveXStateException("get_ItemData", AxHost.ActiveXInvokeKind.MethodInvoke );
             
-			int returnValue = ocx.get_ItemData(index);
-
-			return returnValue;
+			return ocx.get_ItemData(index);
 		}
 		
 		public virtual void set_ItemData(short index, int param0)
