@@ -21,8 +21,7 @@ namespace AxPriveVan
     
     
         public virtual void Click() {
-            EventArgs e = new EventArgs();
-            parent.RaiseOnClickEvent(parent, e);
+            parent.RaiseOnClickEvent(parent, EventArgs.Empty);
         }
     }
 

@@ -19,14 +19,12 @@ namespace AxPriveVan
     
     
         public virtual void Click() {
-            EventArgs e = new EventArgs();
             // The sender is the wrapper control, not this sink object.
-            parent.RaiseOnClickEvent(parent, e);
+            parent.RaiseOnClickEvent(parent, EventArgs.Empty);
         }
 
         public virtual void Change() {
-            EventArgs e = new EventArgs();
-            parent.RaiseOnChange(parent, e);
+            parent.RaiseOnChange(parent, EventArgs.Empty);
         }
     }
 

@@ -60,17 +60,13 @@ namespace AxPriveVan
 					
 			public virtual void Click()
 		{
-			System.EventArgs e = new System.EventArgs();
-					
-			parent.RaiseOnClickEvent(parent, e);
+			parent.RaiseOnClickEvent(parent, System.EventArgs.Empty);
 		}
 
 					
 			public virtual void Change()
 		{
-			System.EventArgs e = new System.EventArgs();
-					
-			parent.RaiseOnChange(parent, e);
+			parent.RaiseOnChange(parent, System.EventArgs.Empty);
 		}
 
 	}

@@ -64,25 +64,19 @@ namespace AxPriveVan
 					
 			public virtual void DblClick()
 		{
-			System.EventArgs e = new System.EventArgs();
-					
-			parent.RaiseOnDblClick(parent, e);
+			parent.RaiseOnDblClick(parent, System.EventArgs.Empty);
 		}
 
 					
 			public virtual void Click()
 		{
-			System.EventArgs e = new System.EventArgs();
-					
-			parent.RaiseOnClickEvent(parent, e);
+			parent.RaiseOnClickEvent(parent, System.EventArgs.Empty);
 		}
 
 					
 			public virtual void EnterDown()
 		{
-			System.EventArgs e = new System.EventArgs();
-					
-			parent.RaiseOnEnterDown(parent, e);
+			parent.RaiseOnEnterDown(parent, System.EventArgs.Empty);
 		}
 
 	}
