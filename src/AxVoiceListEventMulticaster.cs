@@ -3,7 +3,6 @@ using System.Drawing.Design;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using AxHost = System.Windows.Forms.AxHost;
-using AxPriveVan;
 namespace AxPriveVan
 {
     /// <summary>
